@@ -53,9 +53,8 @@ public class spaceship : MonoBehaviour {
 
 		// Releasing Space moves once; otherwise R eases rotation back to identity, Z eases
 		// position to the origin, and with neither the ship moves every frame.
-		if (Input.GetKeyUp (KeyCode.Space)) {
+		else if (Input.GetKeyUp (KeyCode.Space)) {
 			moveDirection = new Vector3 (Input.GetAxis ("Forward") , Input.GetAxis ("Horizontal"), Input.GetAxis ("Vertical"));
-			moveDirection = transform.TransformDirection (moveDirection);
 			moveDirection *= speed;
 			transform.Translate (moveDirection);
 			}
@@ -71,7 +70,6 @@ public class spaceship : MonoBehaviour {
 			// Forward drives local x and Horizontal local y, so the axes do not map to the usual
 			// directions.
 			moveDirection = new Vector3 (Input.GetAxis ("Forward"), Input.GetAxis ("Horizontal"), Input.GetAxis ("Vertical"));
-			moveDirection = transform.TransformDirection (moveDirection);
 			moveDirection *= speed;
 			transform.Translate (moveDirection);
 		}
