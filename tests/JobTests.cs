@@ -1,0 +1,127 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static Flight;
+
+// One test a job of ../shared/JOBS.md, through the scene as the start builds it.
+public class JobTests {
+	private static readonly Quaternion QuarterTurn = new Quaternion(0, 0.7071f, 0, 0.7071f);
+	private static readonly Quaternion EasedBack = new Quaternion(0, 0.4540f, 0, 0.8910f);	// 40% of the way back
+
+	[Fact]
+	public void SpaceshipFliesOnItsLocalAxesTurnsAndEasesBack() {
+		Transform ship = Host.Build("spaceship").transform;
+		Host.Fly("Forward=1 Horizontal=0.5 Vertical=-1");
+		Near(new Vector3(1, 0.5f, -5), ship.position);
+		Host.Fly("LeftAlt Forward=1");
+		Near(new Vector3(6, 0.5f, -5), ship.position);
+		Host.Fly("RightAlt Forward=1");
+		Near(new Vector3(6.5f, 0.5f, -5), ship.position);
+		Host.Fly("90* Space Forward=1");
+		Near(new Vector3(6.5f, 0.5f, -5), ship.position);
+		Near(QuarterTurn, ship.rotation);
+		Host.Fly("Forward=1");	// Space let go: one move of 5 along local x, now world -z
+		Near(new Vector3(6.5f, 0.5f, -10), ship.position);
+		Host.Fly("R");
+		Near(EasedBack, ship.rotation);
+		Host.Fly("");
+		Host.Fly("Z");
+		Near(new Vector3(3.9f, 0.3f, -6), ship.position);
+	}
+
+	[Fact]
+	public void SpaceshipNavFliesThroughItsControllerTurnsAndEasesBack() {
+		Transform ship = Host.Build("spaceship_nav").transform;
+		Host.Fly("Forward=1 Horizontal=0.5 Vertical=-1");	// speed 5 by a step of 0.2
+		Near(new Vector3(1, 0.5f, -5), ship.position);
+		Host.Fly("LeftAlt Forward=1");
+		Near(new Vector3(6, 0.5f, -5), ship.position);
+		Host.Fly("RightAlt Forward=1");
+		Near(new Vector3(6.1f, 0.5f, -5), ship.position);
+		Host.Fly("90* Space Forward=1");
+		Near(QuarterTurn, ship.rotation);
+		Vector3 turned = ship.position;
+		Host.Fly("Forward=1");
+		Near(turned + new Vector3(0, 0, -1), ship.position);
+		Host.Fly("R");
+		Near(EasedBack, ship.rotation);
+		Vector3 eased = ship.position;
+		Host.Fly("Z");
+		Near(eased * 0.6f, ship.position);
+	}
+
+	[Fact]
+	public void RootGrowsFourNodesAndTwoStemsOnItsFirstContactOnly() {
+		Host.Build("spaceship_nav");
+		Host.Fly("40* RightAlt Vertical=1");
+		Assert.Single(Named("Stem 0"));
+		foreach ((float x, float z, string tag) in new[] { (2f, 0f, "3"), (-2f, 0f, "9"), (0f, 2f, "12"), (0f, -2f, "6") }) {
+			GameObject node = At("Stem 0 Node ", x, 0, z);
+			Assert.Equal(tag, node.tag);
+			Near(new Vector3(1, 1, 1), node.transform.localScale);
+		}
+		Near(new Vector3(1.5f, 1.5f, 1.5f), At("Stem 1", 0, 1.5f, 0).transform.localScale);
+		Near(new Vector3(1.5f, 1.5f, 1.5f), At("Stem 1", 0, -1.5f, 0).transform.localScale);
+		Host.Fly("30* RightAlt Vertical=-1");
+		Host.Fly("30* RightAlt Vertical=1");
+		Assert.Equal(4, Named("Stem 0 Node ").Count);
+		Assert.Equal(2, Named("Stem 1").Count);
+	}
+
+	[Fact]
+	public void StemMovesUnderContainerAndGrowsNodesAndTheNextStem() {
+		Host.Build("spaceship_nav");
+		Host.Fly("40* RightAlt Vertical=1");
+		Host.Fly("20* RightAlt Horizontal=1");	// up through the upper Stem 1 into Stem 2
+		Assert.Equal("Container", At("Stem 1", 0, 1.5f, 0).transform.parent.name);
+		foreach ((float x, float z, string tag) in new[] { (1.5f, 0f, "3"), (-1.5f, 0f, "9"), (0f, 1.5f, "12"), (0f, -1.5f, "6") }) {
+			GameObject node = At("Stem 1 Node ", x, 1.5f, z);
+			Assert.Equal(tag, node.tag);
+			Near(new Vector3(0.75f, 0.75f, 0.75f), node.transform.localScale);
+		}
+		Assert.Equal(4, Named("Stem 1 Node ").Count);
+		Near(new Vector3(1.125f, 1.125f, 1.125f), At("Stem 2", 0, 2.625f, 0).transform.localScale);
+		Assert.Equal(4, Named("Stem 2 Node ").Count);
+		Assert.Empty(Named("Stem 3"));	// 1.125 is not over 1.3
+	}
+
+	[Fact]
+	public void NodeTakesTheNextSoundTintsItselfAndSetsUpItsSource() {
+		Host.Build("spaceship_nav");
+		Host.Fly("40* RightAlt Vertical=1");
+		Assert.Equal(new[] { "1", "2", "3", "4" }, Named("Stem 0 Node ").Select(n => Sound(n).clip.name));
+		GameObject node = At("Stem 0 Node ", 0, 0, 2);
+		Assert.Equal("Container", node.transform.parent.name);
+		Assert.Equal(new Color(1, 2 / 94f, 0, 2 / 94f), node.GetComponent<Renderer>().material.color);
+		AudioSource sound = Sound(node);
+		Assert.Equal((2f, 8f, 55f, 0.6f, 0f, 1f), (sound.pitch, sound.minDistance, sound.maxDistance, sound.volume, sound.dopplerLevel, sound.spatialBlend));
+		Assert.False(sound.playOnAwake || sound.loop);
+		Assert.Equal(7, Named("Container").Single().GetComponent<trafficCop>().nodeCount);
+	}
+
+	[Fact]
+	public void TouchedNodeFadesItsSoundRestartsOnReentryAndSpawnsChildrenOnce() {
+		Host.Build("spaceship_nav");
+		var frames = Frames(32, "RightAlt Vertical=0.95");	// touches node -z, then leaves it
+		frames.AddRange(Frames(1, "RightAlt Vertical=-0.95"));	// back in while it fades
+		frames.AddRange(Frames(12, "RightAlt"));
+		var plays = Plays(frames, "Stem 0 Node ");
+		Assert.Equal(new[] { "0.475", "0.35", "0.225", "0.475", "0.35", "0.225", "0.1", "0" }, plays.Select(p => p.volume));
+		Assert.Equal(new[] { 2, 2, 2 }, plays.Skip(5).Select((p, i) => p.frame - plays[i + 4].frame));
+		Assert.Equal(0.6f, Sound(At("Stem 0 Node ", 0, 0, -2)).volume);
+		foreach ((float x, float z, string tag) in new[] { (1f, -2f, "3"), (0f, -3f, "6"), (-1f, -2f, "9") }) {
+			GameObject child = At("Stem 0 Node  Node", x, 0, z);
+			Assert.Equal(tag, child.tag);
+			Near(new Vector3(0.5f, 0.5f, 0.5f), child.transform.localScale);
+		}
+		Assert.Equal(3, Named("Stem 0 Node  Node").Count);
+	}
+
+	[Fact]
+	public void SpinTurnsOneDegreeASecondAboutEachLocalAxis() {
+		Host.Build("spaceship_nav");
+		Host.Fly("5*");	// one second
+		float half = 0.5f * (float)System.Math.PI / 180;
+		Near(new Quaternion(half, half, half, 1), Named("Stem 0").Single().transform.rotation);
+	}
+}
