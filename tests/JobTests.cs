@@ -73,7 +73,6 @@ public class JobTests {
 		Host.Build("spaceship_nav");
 		Host.Fly("40* RightAlt Vertical=1");
 		Host.Fly("20* RightAlt Horizontal=1");	// up through the upper Stem 1 into Stem 2
-		Assert.Equal("Container", At("Stem 1", 0, 1.5f, 0).transform.parent.name);
 		foreach ((float x, float z, string tag) in new[] { (1.5f, 0f, "3"), (-1.5f, 0f, "9"), (0f, 1.5f, "12"), (0f, -1.5f, "6") }) {
 			GameObject node = At("Stem 1 Node ", x, 1.5f, z);
 			Assert.Equal(tag, node.tag);
@@ -83,6 +82,9 @@ public class JobTests {
 		Near(new Vector3(1.125f, 1.125f, 1.125f), At("Stem 2", 0, 2.625f, 0).transform.localScale);
 		Assert.Equal(4, Named("Stem 2 Node ").Count);
 		Assert.Empty(Named("Stem 3"));	// 1.125 is not over 1.3
+		GameObject stem = At("Stem 1", 0, 1.5f, 0);
+		Named("Container").Single().transform.position = new Vector3(0, 10, 0);
+		Near(new Vector3(0, 11.5f, 0), stem.transform.position);	// it moves with Container
 	}
 
 	[Fact]
@@ -91,12 +93,14 @@ public class JobTests {
 		Host.Fly("40* RightAlt Vertical=1");
 		Assert.Equal(new[] { "1", "2", "3", "4" }, Named("Stem 0 Node ").Select(n => Sound(n).clip.name));
 		GameObject node = At("Stem 0 Node ", 0, 0, 2);
-		Assert.Equal("Container", node.transform.parent.name);
 		Assert.Equal(new Color(1, 2 / 94f, 0, 2 / 94f), node.GetComponent<Renderer>().material.color);
 		AudioSource sound = Sound(node);
 		Assert.Equal((2f, 8f, 55f, 0.6f, 0f, 1f), (sound.pitch, sound.minDistance, sound.maxDistance, sound.volume, sound.dopplerLevel, sound.spatialBlend));
 		Assert.False(sound.playOnAwake || sound.loop);
-		Assert.Equal(7, Named("Container").Single().GetComponent<trafficCop>().nodeCount);
+		GameObject container = Named("Container").Single();
+		Assert.Equal(7, container.GetComponent<trafficCop>().nodeCount);
+		container.transform.position = new Vector3(0, 10, 0);
+		Near(new Vector3(0, 10, 2), node.transform.position);	// it moves with Container
 	}
 
 	[Fact]

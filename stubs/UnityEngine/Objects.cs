@@ -102,7 +102,6 @@ namespace UnityEngine {
 		private SN.Vector3 Position => parentTransform == null ? localPosition
 			: parentTransform.Position + SN.Vector3.Transform(parentTransform.Lossy * localPosition, parentTransform.Rotation);
 
-		public Transform parent => parentTransform;
 		public Vector3 lossyScale => Vector3.From(Lossy);
 		public Vector3 localScale { get => Vector3.From(scale); set => scale = value.N; }
 
