@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: sound clips loaded from WAV files, and a source that prints what
 // it plays in place of a speaker. Not Unity's code.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
@@ -31,13 +32,15 @@ namespace UnityEngine {
 	}
 
 	public static class Resources {
-		// Loads <path>.wav from the Resources folder beside the build output.
+		private static readonly Dictionary<string, AudioClip> loaded = new Dictionary<string, AudioClip>();
+
+		// Loads <path>.wav from the Resources folder beside the build output, once for each path.
 		public static Object Load(string path) {
 			string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".wav");
-			if (!File.Exists(file)) {
-				return null;
+			if (!loaded.TryGetValue(path, out AudioClip clip) && File.Exists(file)) {
+				clip = loaded[path] = new AudioClip(Path.GetFileName(path), Seconds(File.ReadAllBytes(file)));
 			}
-			return new AudioClip(Path.GetFileName(path), Seconds(File.ReadAllBytes(file)));
+			return clip;
 		}
 
 		// A RIFF file's data size over the byte rate in its "fmt " chunk.
