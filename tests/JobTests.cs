@@ -15,18 +15,20 @@ public class JobTests {
 		Near(new Vector3(1, 0.5f, -5), ship.position);
 		Host.Fly("LeftAlt Forward=1");
 		Near(new Vector3(6, 0.5f, -5), ship.position);
-		Host.Fly("RightAlt Forward=1");
-		Near(new Vector3(6.5f, 0.5f, -5), ship.position);
+		Host.Fly("RightAlt Forward=1");	// LeftAlt let go: back to 1, then 0.1
+		Near(new Vector3(6.1f, 0.5f, -5), ship.position);
+		Host.Fly("Forward=1");	// RightAlt let go: back to 1
+		Near(new Vector3(7.1f, 0.5f, -5), ship.position);
 		Host.Fly("90* Space Forward=1");
-		Near(new Vector3(6.5f, 0.5f, -5), ship.position);
+		Near(new Vector3(7.1f, 0.5f, -5), ship.position);
 		Near(QuarterTurn, ship.rotation);
-		Host.Fly("Forward=1");	// Space let go: one move of 5 along local x, now world -z
-		Near(new Vector3(6.5f, 0.5f, -10), ship.position);
+		Host.Fly("Forward=1");	// Space let go: one move along local x, now world -z
+		Near(new Vector3(7.1f, 0.5f, -6), ship.position);
 		Host.Fly("R");
 		Near(EasedBack, ship.rotation);
 		Host.Fly("");
 		Host.Fly("Z");
-		Near(new Vector3(3.9f, 0.3f, -6), ship.position);
+		Near(new Vector3(4.26f, 0.3f, -3.6f), ship.position);
 	}
 
 	[Fact]

@@ -15,18 +15,18 @@ public class spaceship : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Holding left Alt multiplies speed by 5 and right Alt by 0.1; releasing either sets speed
-		// to 5, not back to the starting 1.
+		// back to the starting 1.
 		if (Input.GetKeyDown (KeyCode.LeftAlt)) {
 			speed = speed * 5;
 		} 
 		if (Input.GetKeyUp (KeyCode.LeftAlt)) {
-			speed = 5;
+			speed = 1;
 		} 
 		if (Input.GetKeyDown (KeyCode.RightAlt)) {
 			speed = speed * .1f;
 		} 
 		if (Input.GetKeyUp (KeyCode.RightAlt)) {
-			speed = 5;
+			speed = 1;
 		} 
 
 		// While Space is held the axes rotate the ship one degree per frame instead of moving it.
