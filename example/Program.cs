@@ -13,5 +13,5 @@ while ((line = Console.ReadLine()) != null) {
 }
 foreach (GameObject o in Engine.Objects) {
 	Renderer renderer = o.GetComponent<Renderer>();
-	Console.WriteLine($"{o.name} [{o.tag}] at {o.transform.position}, scale {o.transform.localScale}" + (renderer == null ? "" : $", colour {renderer.material.color}"));
+	Console.WriteLine($"{o.name} [{o.tag}] at {o.transform.position}, rotation {o.transform.rotation}, scale {o.transform.localScale}" + (renderer == null ? "" : $", colour {renderer.material.color}"));
 }
