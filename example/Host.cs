@@ -28,13 +28,14 @@ public static class Host {
 		stem.AddComponent<Collider>();
 
 		GameObject ship = new GameObject("Spaceship_prefab");
-		ship.transform.position = new Vector3(0, 0, -4);
+		ship.transform.position = new Vector3(0, 0, -50);	// outside the root and its four nodes
 		ship.AddComponent<CharacterController>();
 		ship.AddComponent(shipType);
 
-		// pa_root's comments take a root of scale 2: children 2 out at scale 1, stems at 1.5.
+		// At scale 32 the stems, 0.75 of the last while over 1.3, run from Stem 1 at 24 to Stem 12,
+		// the generations pa_node has banks for, and the root's nodes of 16 halve down to 0.125.
 		GameObject root = new GameObject("root");
-		root.transform.localScale = new Vector3(2, 2, 2);
+		root.transform.localScale = new Vector3(32, 32, 32);
 		pa_root rootScript = root.AddComponent<pa_root>();
 		rootScript.node = node;
 		rootScript.stemNode = stem;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -7,43 +8,49 @@ using static Flight;
 // The rules the jobs rest on: which sound, pitch, volume and repeat a node takes, and where growth ends.
 public class RuleTests {
 	[Fact]
-	public void BankFollowsGenerationAndSideAndTheRepeatFollowsPitch() {
+	public void BankFollowsGenerationAndSideTheRepeatFollowsPitchAndStemsEndAtTwelve() {
 		Host.Build("spaceship_nav");
-		Host.Fly("40* RightAlt Vertical=1");
-		Host.Fly("20* RightAlt Horizontal=1");
-		List<string> frames = Frames(12, "RightAlt Forward=1");	// into the upper Stem 2's node on +x
-		frames.AddRange(Frames(10, "RightAlt"));
-		var plays = Plays(frames, "Stem 2 Node ");
+		Host.Fly("10* LeftAlt Vertical=1");
+		Host.Fly("16* LeftAlt Horizontal=1");
+		Host.Fly("13* Horizontal=1");	// up to Stem 12
+		Host.Fly("2* Horizontal=-1");
+		List<string> frames = Frames(1, "Forward=1");	// into the upper Stem 10's node on +x
+		frames.AddRange(Frames(24, ""));
+		var plays = Plays(frames, "Stem 10 Node ");
 		Assert.Equal(new[] { "0.675", "0.55", "0.425", "0.3", "0.175", "0.05" }, plays.Select(p => p.volume));
-		Assert.All(plays.Skip(2).Select((p, i) => p.frame - plays[i + 1].frame), gap => Assert.Equal(2, gap));	// pitch 0.5: twice the clip
-		Host.Fly("12* RightAlt Forward=-1");
-		Host.Fly("45* RightAlt Horizontal=-1");	// down through both lower stems
-		foreach ((string name, float x, float y, string bank, float pitch, float volume) in new[] {
-				("Stem 1 Node ", -1.5f, 1.5f, "pa_bleep_", 2f, 0.6f),
-				("Stem 1 Node ", -1.5f, -1.5f, "pa_walk_", 1f, 0.8f),
-				("Stem 2 Node ", -1.125f, 2.625f, "pa_bird_", 0.5f, 0.8f),
-				("Stem 2 Node ", -1.125f, -2.625f, "pa_another_possible_", 2f, 0.6f) }) {
-			AudioSource sound = Sound(At(name, x, y, 0));
+		Assert.All(plays.Skip(2).Select((p, i) => p.frame - plays[i + 1].frame), gap => Assert.Equal(4, gap));	// pitch 0.25: four times the clip
+		Host.Fly("Forward=-1");
+		Host.Fly("34* LeftAlt Horizontal=-1");
+		Host.Fly("14* Horizontal=-1");	// down to the lower Stem 12
+		foreach ((string name, int side, string bank, float pitch, float volume) in new[] {
+				("Stem 1 Node ", 1, "pa_bleep_", 2f, 0.6f),
+				("Stem 1 Node ", -1, "pa_walk_", 1f, 0.8f),
+				("Stem 12 Node ", 1, "pa_stick_", 1f, 0.8f),
+				("Stem 12 Node ", -1, "pa_symbolic_logic_", 2f, 0.6f) }) {
+			AudioSource sound = Sound(Named(name).First(n => Math.Sign(n.transform.position.y) == side));
 			Assert.StartsWith(bank, sound.clip.name);
 			Assert.Equal((pitch, volume), (sound.pitch, sound.volume));
 		}
+		Assert.Equal(2, Named("Stem 12").Count);
+		Assert.Empty(Named("Stem 13"));	// 1.01 is not over 1.3
 	}
 
 	[Fact]
 	public void SoundsWrapAfter22NodesAndPitchRisesWithDepthDownToTheSmallestSize() {
 		Host.Build("spaceship_nav");
-		Host.Fly("40* RightAlt Vertical=1");
-		Host.Fly("20* RightAlt Horizontal=1");
-		Host.Fly("20* RightAlt Horizontal=-1");
-		List<string> frames = Frames(50, "RightAlt Vertical=-1");	// down the -z chain to its smallest nodes
+		Host.Fly("7* LeftAlt Vertical=1");
+		List<string> frames = Frames(49, "Vertical=-1");	// down the -z chain to its smallest node
+		frames.AddRange(Frames(20, ""));
 		trafficCop cop = Named("Container").Single().GetComponent<trafficCop>();
-		Assert.Equal((27, 4), (cop.nodeCount, cop.soundCount));
+		Assert.Equal((25, 2), (cop.nodeCount, cop.soundCount));
 		List<GameObject> nodes = Engine.Objects.Where(o => o.GetComponent<pa_node>() != null).ToList();
 		Assert.Equal(new[] { "11", "1", "2" }, nodes.Skip(21).Take(3).Select(n => Sound(n).clip.name));
-		Assert.Equal(new[] { 2f, 2f, 3f, 3f }, new[] { "Stem 0 Node ", "Stem 0 Node  Node", "Stem 0 Node  Node Node", "Stem 0 Node  Node Node Node" }
-			.Select(name => Sound(Named(name)[0]).pitch));
-		Assert.Equal(4f, Sound(Named("Stem 0 Node  Node")[0]).minDistance);	// size 0.5, eight times
-		Assert.NotEmpty(Plays(frames, "Stem 0 Node  Node Node Node"));
-		Assert.Empty(Named("Stem 0 Node  Node Node Node Node"));	// 0.125 spawns nothing
+		string[] chain = Enumerable.Range(1, 8).Select(depth => "Stem 0 Node " + string.Concat(Enumerable.Repeat(" Node", depth - 1))).ToArray();
+		Assert.Equal(new[] { 2f, 2f, 3f, 3f, 4f, 5f, 6f, 6f }, chain.Select(name => Sound(Named(name)[0]).pitch));
+		Assert.Equal((32f, 4f), (Sound(Named(chain[1])[0]).minDistance, Sound(Named(chain[5])[0]).minDistance));	// size 8: four times; 0.5: eight times
+		var plays = Plays(frames, chain[7]).Where((p, i) => i % 3 == 0).ToList();	// the three of size 0.125 play together
+		Assert.Equal(new[] { "0.375", "0.25", "0.125", "0" }, plays.Select(p => p.volume));
+		Assert.All(plays.Skip(2).Select((p, i) => p.frame - plays[i + 1].frame), gap => Assert.Equal(4, gap));	// pitch 6: four times the clip
+		Assert.Empty(Named(chain[7] + " Node"));	// 0.125 spawns nothing
 	}
 }
