@@ -24,11 +24,13 @@ public class JobTests {
 		Near(QuarterTurn, ship.rotation);
 		Host.Fly("Forward=1");	// Space let go: one move along local x, now world -z
 		Near(new Vector3(7.1f, 0.5f, -52), ship.position);
+		Host.Fly("Forward=1");	// and every frame after, still along local x
+		Near(new Vector3(7.1f, 0.5f, -53), ship.position);
 		Host.Fly("R");
 		Near(EasedBack, ship.rotation);
 		Host.Fly("");
 		Host.Fly("Z");
-		Near(new Vector3(4.26f, 0.3f, -31.2f), ship.position);
+		Near(new Vector3(4.26f, 0.3f, -31.8f), ship.position);
 	}
 
 	[Fact]
