@@ -172,24 +172,24 @@ public class pa_node : MonoBehaviour {
 		spawnScale.x = spawnScale.y = spawnScale.z = size*0.5f; // spawn scale is half of the size of all dimensions
 
 		positions3 [0] = new Vector3 (offset, 0, 0);	// assigns spawn locations in vector space for child nodes of a high tagged initial node
-		positions3 [1] = new Vector3 (0000, 0, -offset);
-		positions3 [2] = new Vector3 (0000, 0, offset);
+		positions3 [1] = new Vector3 (0, 0, -offset);
+		positions3 [2] = new Vector3 (0, 0, offset);
 
 		positions3tags [0] = "3";			// assigns tags between certain relative positions
 		positions3tags [1] = "6";
 		positions3tags [2] = "12";
 
 		positions6 [0] = new Vector3 (offset, 0, 0);	// assigns spawn locations in vector space for child nodes of a mid tagged initial node
-		positions6 [1] = new Vector3 (0000, 0, -offset);
+		positions6 [1] = new Vector3 (0, 0, -offset);
 		positions6 [2] = new Vector3 (-offset, 0, 0);
 
 		positions6tags [0] = "3";			// assigns tags between certain relative positions
 		positions6tags [1] = "6";
 		positions6tags [2] = "9";
 
-		positions9[0] = new Vector3(0000, 0, -offset);	// assigns spawn locations in vector space for child nodes of a low tagged initial node
-		positions9[1] = new Vector3(-offset, 0, 0000);
-		positions9[2] = new Vector3(0000, 0, offset);
+		positions9[0] = new Vector3(0, 0, -offset);	// assigns spawn locations in vector space for child nodes of a low tagged initial node
+		positions9[1] = new Vector3(-offset, 0, 0);
+		positions9[2] = new Vector3(0, 0, offset);
 
 		positions9tags [0] = "6";			// assigns tags between certain relative positions
 		positions9tags [1] = "9";
@@ -197,7 +197,7 @@ public class pa_node : MonoBehaviour {
 
 		positions12 [0] = new Vector3 (offset, 0, 0);	// assigns spawn locations in vector space for child nodes of a base tagged initial node
 		positions12 [1] = new Vector3 (-offset, 0, 0);
-		positions12 [2] = new Vector3 (0000, 0, offset);
+		positions12 [2] = new Vector3 (0, 0, offset);
 
 		positions12tags [0] = "3";			// assigns tags between certain relative positions
 		positions12tags [1] = "9";
@@ -215,7 +215,7 @@ public class pa_node : MonoBehaviour {
 
 		newRed = 1f;				// new colour values for the node, which is currently orange
 		newGreen = scaler;
-		newBlue = 0000;
+		newBlue = 0;
 		newAlpha = scaler;
 
 		myColor.r = newRed;			// applies the colour values to the node
