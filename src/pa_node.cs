@@ -140,8 +140,8 @@ public class pa_node : MonoBehaviour {
 									// so, by the 23rd node, it will cycle back to sound 1
 		mySoundCount = myTrafficCop.soundCount;
 
-		// The counter is incremented before this check, so the indices used go 1, 2, ... 21 and
-		// then 0 on the 22nd call. A node therefore always indexes inside the 22-entry sounds
+		// trafficCop starts the counter at -1, so the indices used go 0, 1, ... 21 and back to
+		// 0 on the 23rd call. A node therefore always indexes inside the 22-entry sounds
 		// array. Raising numberOfSounds without changing 21 here would leave the upper clips
 		// unused.
 		if (mySoundCount > 21) {	// a checker to make sure the value of node count does not exceed the length of the sound array
