@@ -61,6 +61,6 @@ public class spaceship_nav : MonoBehaviour
         moveDirection *= speed;
 
         CharacterController controller = (CharacterController)GetComponent(typeof(CharacterController));
-        CollisionFlags flags = controller.Move(moveDirection * Time.deltaTime);
+        controller.Move(moveDirection * Time.deltaTime);
     }
 }

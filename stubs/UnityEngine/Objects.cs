@@ -164,13 +164,10 @@ namespace UnityEngine {
 	public class Collider : Component {
 	}
 
-	public enum CollisionFlags { None }
-
 	// Moves without colliding: the scene's colliders are triggers.
 	public class CharacterController : Collider {
-		public CollisionFlags Move(Vector3 motion) {
+		public void Move(Vector3 motion) {
 			transform.position += motion;
-			return CollisionFlags.None;
 		}
 	}
 
