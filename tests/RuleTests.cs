@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static Flight;
 
-// The rules the jobs rest on: which sound, pitch, volume and repeat a node takes, and where growth ends.
+// The rules the scripts rest on: which sound, pitch, volume and repeat a node takes, and where growth ends.
 public class RuleTests {
 	[Fact]
 	public void BankFollowsGenerationAndSideTheRepeatFollowsPitchAndStemsEndAtTwelve() {

@@ -3,8 +3,8 @@ using UnityEngine;
 using Xunit;
 using static Flight;
 
-// One test a job of ../shared/JOBS.md, through the scene as the start builds it.
-public class JobTests {
+// What each script does, through the scene as the start builds it.
+public class ScriptTests {
 	private static readonly Quaternion QuarterTurn = new Quaternion(0, 0.7071f, 0, 0.7071f);
 	private static readonly Quaternion EasedBack = new Quaternion(0, 0.4540f, 0, 0.8910f);	// 40% of the way back
 
